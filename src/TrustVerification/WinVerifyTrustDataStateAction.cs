@@ -1,0 +1,14 @@
+namespace BravaRex.Common.TrustVerification
+{
+	/// <summary>
+	/// After a Verify call, a Close call is needed to release the state data it allocated.
+	/// </summary>
+	internal enum WinVerifyTrustDataStateAction : uint
+	{
+		Ignore = 0x00000000,
+		Verify = 0x00000001,
+		Close = 0x00000002,
+		AutoCache = 0x00000003,
+		AutoCacheFlush = 0x00000004
+	}
+}
