@@ -1,4 +1,5 @@
 using System;
+using BravaRex.Common.Oc;
 
 namespace BravaRex.Common
 {

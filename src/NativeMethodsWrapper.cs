@@ -129,5 +129,26 @@ namespace BravaRex.Common
         {
             return NativeMethods.ExitWindowsEx(flags, reason);
         }
+
+        public SafeFileHandle OpenDriver(string driverName)
+        {
+            return OpenDriver(driverName, NativeMethods.FileAttributeNormal);
+        }
+
+        public SafeFileHandle OpenDriverForOverlapped(string driverName)
+        {
+            return OpenDriver(driverName, NativeMethods.FileFlagOverlapped);
+        }
+
+        /// <summary>
+        /// The returned handle may be invalid; callers check IsInvalid before using it.
+        /// </summary>
+        private static SafeFileHandle OpenDriver(string driverName, UInt32 flagsAndAttributes)
+        {
+            IntPtr handle = NativeMethods.CreateFile(driverName, NativeMethods.GenericRead | NativeMethods.GenericWrite,
+                NativeMethods.FileShareRead | NativeMethods.FileShareWrite, IntPtr.Zero,
+                NativeMethods.OpenExisting, flagsAndAttributes, IntPtr.Zero);
+            return new SafeFileHandle(handle, true);
+        }
     }
 }

@@ -1,0 +1,152 @@
+/*
+ * Stand-in for Windows' kernel32.dll and for the kernel drivers BravaRex.Common opens: two
+ * devices (the ACPI control device and the watchdog's device interface) that echo DeviceIoControl
+ * input back as output, and event objects. Handles are slots of one table.
+ */
+#include <pthread.h>
+#include <string.h>
+#include "win32.h"
+
+typedef struct
+{
+    uintptr_t Internal;
+    uintptr_t InternalHigh;
+    DWORD Offset;
+    DWORD OffsetHigh;
+    HANDLE hEvent;
+} OVERLAPPED;
+
+enum kind { FREE, DEVICE, EVENT };
+
+struct object
+{
+    enum kind kind;
+    int signaled;
+};
+
+/*
+ * Handle values lie far above any file descriptor number: Mono closes the descriptor of a
+ * SafeFileHandle's value when it is disposed, and ignores a value no descriptor takes. Handles
+ * Mono releases that way never reach CloseHandle, so their slots stay taken.
+ */
+#define HANDLE_BASE 0x40000000u
+#define MAX_OBJECTS 4096
+
+static struct object objects[MAX_OBJECTS];
+static pthread_mutex_t objects_lock = PTHREAD_MUTEX_INITIALIZER;
+
+static HANDLE open_object(enum kind kind, int signaled)
+{
+    HANDLE handle = INVALID_HANDLE_VALUE;
+    pthread_mutex_lock(&objects_lock);
+    for (unsigned i = 0; i < MAX_OBJECTS; i++)
+    {
+        if (objects[i].kind == FREE)
+        {
+            objects[i].kind = kind;
+            objects[i].signaled = signaled;
+            handle = (HANDLE)(uintptr_t)(HANDLE_BASE + i * 4);
+            break;
+        }
+    }
+    pthread_mutex_unlock(&objects_lock);
+    if (handle == INVALID_HANDLE_VALUE)
+        errno = ERROR_TOO_MANY_OPEN_FILES;
+    return handle;
+}
+
+/* The object behind a handle this library handed out, or null. Call with objects_lock held. */
+static struct object *find_object(HANDLE handle, enum kind kind)
+{
+    uintptr_t value = (uintptr_t)handle;
+    if (value < HANDLE_BASE || (value - HANDLE_BASE) % 4 != 0 || (value - HANDLE_BASE) / 4 >= MAX_OBJECTS)
+        return 0;
+    struct object *object = &objects[(value - HANDLE_BASE) / 4];
+    if (object->kind == FREE || (kind != FREE && object->kind != kind))
+        return 0;
+    return object;
+}
+
+HANDLE CreateFileW(const WCHAR *fileName, DWORD desiredAccess, DWORD shareMode, void *securityAttributes,
+                   DWORD creationDisposition, DWORD flagsAndAttributes, HANDLE templateFile)
+{
+    if (!wide_equals(fileName, ACPI_DEVICE_NAME) && !wide_equals(fileName, WATCHDOG_DEVICE_PATH))
+    {
+        errno = ERROR_FILE_NOT_FOUND;
+        return INVALID_HANDLE_VALUE;
+    }
+    return open_object(DEVICE, 0);
+}
+
+/* Event names are not kept: every event is a new, unnamed one. */
+HANDLE CreateEventW(void *eventAttributes, BOOL manualReset, BOOL initialState, const WCHAR *name)
+{
+    return open_object(EVENT, initialState != 0);
+}
+
+BOOL CloseHandle(HANDLE handle)
+{
+    pthread_mutex_lock(&objects_lock);
+    struct object *object = find_object(handle, FREE);
+    if (object)
+        object->kind = FREE;
+    pthread_mutex_unlock(&objects_lock);
+    return object ? TRUE : fail_with(ERROR_INVALID_HANDLE);
+}
+
+BOOL ResetEvent(HANDLE event)
+{
+    pthread_mutex_lock(&objects_lock);
+    struct object *object = find_object(event, EVENT);
+    if (object)
+        object->signaled = 0;
+    pthread_mutex_unlock(&objects_lock);
+    return object ? TRUE : fail_with(ERROR_INVALID_HANDLE);
+}
+
+/* The device echoes: as much of the input as fits is copied to the output. With an OVERLAPPED
+ * the request completes at once, and its status, byte count and event say so. */
+BOOL DeviceIoControl(HANDLE device, DWORD ioControlCode, const void *inBuffer, DWORD inBufferSize,
+                     void *outBuffer, DWORD outBufferSize, DWORD *bytesReturned, OVERLAPPED *overlapped)
+{
+    pthread_mutex_lock(&objects_lock);
+    struct object *object = find_object(device, DEVICE);
+    struct object *event = 0;
+    DWORD count = 0;
+    if (object)
+    {
+        if (inBuffer && outBuffer)
+        {
+            count = inBufferSize < outBufferSize ? inBufferSize : outBufferSize;
+            memmove(outBuffer, inBuffer, count);
+        }
+        if (overlapped)
+        {
+            overlapped->Internal = 0;
+            overlapped->InternalHigh = count;
+            event = find_object(overlapped->hEvent, EVENT);
+            if (event)
+                event->signaled = 1;
+        }
+        if (bytesReturned)
+            *bytesReturned = count;
+    }
+    pthread_mutex_unlock(&objects_lock);
+    return object ? TRUE : fail_with(ERROR_INVALID_HANDLE);
+}
+
+BOOL GetOverlappedResult(HANDLE file, OVERLAPPED *overlapped, DWORD *numberOfBytesTransferred, BOOL wait)
+{
+    pthread_mutex_lock(&objects_lock);
+    struct object *object = find_object(file, DEVICE);
+    pthread_mutex_unlock(&objects_lock);
+    if (!object)
+        return fail_with(ERROR_INVALID_HANDLE);
+    *numberOfBytesTransferred = (DWORD)overlapped->InternalHigh;
+    return overlapped->Internal == 0 ? TRUE : fail_with(ERROR_GEN_FAILURE);
+}
+
+HANDLE GetCurrentThread(void)
+{
+    return CURRENT_THREAD_PSEUDO_HANDLE;
+}
