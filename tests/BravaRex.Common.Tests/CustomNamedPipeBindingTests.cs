@@ -1,4 +1,5 @@
 using System;
+using System.IO.Pipes;
 using System.Security.Principal;
 using System.ServiceModel;
 using Xunit;
@@ -42,8 +43,9 @@ namespace BravaRex.Common.Tests
         {
             var binding = new CustomNamedPipeBinding();
             binding.AddUserOrGroup(new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, null));
+            string pipeName = Guid.NewGuid().ToString("N");
             var host = new ServiceHost(typeof(EchoService));
-            host.AddServiceEndpoint(typeof(IEcho), binding, "net.pipe://localhost/BravaRexTests/" + Guid.NewGuid().ToString("N"));
+            host.AddServiceEndpoint(typeof(IEcho), binding, "net.pipe://localhost/" + pipeName);
             host.Open();
             try
             {
@@ -52,6 +54,19 @@ namespace BravaRex.Common.Tests
             finally
             {
                 host.Close();
+
+                // Mono's listener leaves its last wait for a client pending after Close; a client
+                // ends it, so that no thread is left waiting when the test domain unloads.
+                using (var client = new NamedPipeClientStream(".", pipeName))
+                {
+                    try
+                    {
+                        client.Connect(1000);
+                    }
+                    catch (TimeoutException)
+                    {
+                    }
+                }
             }
         }
     }
