@@ -1,7 +1,8 @@
 /*
  * Stand-in for Windows' kernel32.dll and for the kernel drivers BravaRex.Common opens: two
  * devices (the ACPI control device and the watchdog's device interface) that echo DeviceIoControl
- * input back as output, and event objects. Handles are slots of one table.
+ * input back as output, and event objects. Event handles are slots of one table; a device handle
+ * carries its device in its value and takes no slot.
  */
 #include <pthread.h>
 #include <string.h>
@@ -16,7 +17,7 @@ typedef struct
     HANDLE hEvent;
 } OVERLAPPED;
 
-enum kind { FREE, DEVICE, EVENT };
+enum kind { FREE, EVENT };
 
 struct object
 {
@@ -26,11 +27,21 @@ struct object
 
 /*
  * Handle values lie far above any file descriptor number: Mono closes the descriptor of a
- * SafeFileHandle's value when it is disposed, and ignores a value no descriptor takes. Handles
- * Mono releases that way never reach CloseHandle, so their slots stay taken.
+ * SafeFileHandle's value when it is disposed, and ignores a value no descriptor takes. Device
+ * handles Mono releases that way never reach CloseHandle, so they hold nothing to release.
  */
 #define HANDLE_BASE 0x40000000u
 #define MAX_OBJECTS 4096
+#define DEVICE_HANDLE_BASE 0x50000000u
+
+enum device { ACPI_DEVICE, WATCHDOG_DEVICE, DEVICE_COUNT };
+
+static int is_device(HANDLE handle)
+{
+    uintptr_t value = (uintptr_t)handle;
+    return value >= DEVICE_HANDLE_BASE && (value - DEVICE_HANDLE_BASE) % 4 == 0 &&
+           (value - DEVICE_HANDLE_BASE) / 4 < DEVICE_COUNT;
+}
 
 static struct object objects[MAX_OBJECTS];
 static pthread_mutex_t objects_lock = PTHREAD_MUTEX_INITIALIZER;
@@ -55,27 +66,30 @@ static HANDLE open_object(enum kind kind, int signaled)
     return handle;
 }
 
-/* The object behind a handle this library handed out, or null. Call with objects_lock held. */
-static struct object *find_object(HANDLE handle, enum kind kind)
+/* The event behind a handle this library handed out, or null. Call with objects_lock held. */
+static struct object *find_object(HANDLE handle)
 {
     uintptr_t value = (uintptr_t)handle;
     if (value < HANDLE_BASE || (value - HANDLE_BASE) % 4 != 0 || (value - HANDLE_BASE) / 4 >= MAX_OBJECTS)
         return 0;
     struct object *object = &objects[(value - HANDLE_BASE) / 4];
-    if (object->kind == FREE || (kind != FREE && object->kind != kind))
-        return 0;
-    return object;
+    return object->kind == EVENT ? object : 0;
 }
 
 HANDLE CreateFileW(const WCHAR *fileName, DWORD desiredAccess, DWORD shareMode, void *securityAttributes,
                    DWORD creationDisposition, DWORD flagsAndAttributes, HANDLE templateFile)
 {
-    if (!wide_equals(fileName, ACPI_DEVICE_NAME) && !wide_equals(fileName, WATCHDOG_DEVICE_PATH))
+    enum device device;
+    if (wide_equals(fileName, ACPI_DEVICE_NAME))
+        device = ACPI_DEVICE;
+    else if (wide_equals(fileName, WATCHDOG_DEVICE_PATH))
+        device = WATCHDOG_DEVICE;
+    else
     {
         errno = ERROR_FILE_NOT_FOUND;
         return INVALID_HANDLE_VALUE;
     }
-    return open_object(DEVICE, 0);
+    return (HANDLE)(uintptr_t)(DEVICE_HANDLE_BASE + device * 4);
 }
 
 /* Event names are not kept: every event is a new, unnamed one. */
@@ -86,8 +100,10 @@ HANDLE CreateEventW(void *eventAttributes, BOOL manualReset, BOOL initialState, 
 
 BOOL CloseHandle(HANDLE handle)
 {
+    if (is_device(handle))
+        return TRUE;
     pthread_mutex_lock(&objects_lock);
-    struct object *object = find_object(handle, FREE);
+    struct object *object = find_object(handle);
     if (object)
         object->kind = FREE;
     pthread_mutex_unlock(&objects_lock);
@@ -97,7 +113,7 @@ BOOL CloseHandle(HANDLE handle)
 BOOL ResetEvent(HANDLE event)
 {
     pthread_mutex_lock(&objects_lock);
-    struct object *object = find_object(event, EVENT);
+    struct object *object = find_object(event);
     if (object)
         object->signaled = 0;
     pthread_mutex_unlock(&objects_lock);
@@ -109,38 +125,32 @@ BOOL ResetEvent(HANDLE event)
 BOOL DeviceIoControl(HANDLE device, DWORD ioControlCode, const void *inBuffer, DWORD inBufferSize,
                      void *outBuffer, DWORD outBufferSize, DWORD *bytesReturned, OVERLAPPED *overlapped)
 {
-    pthread_mutex_lock(&objects_lock);
-    struct object *object = find_object(device, DEVICE);
-    struct object *event = 0;
+    if (!is_device(device))
+        return fail_with(ERROR_INVALID_HANDLE);
     DWORD count = 0;
-    if (object)
+    if (inBuffer && outBuffer)
     {
-        if (inBuffer && outBuffer)
-        {
-            count = inBufferSize < outBufferSize ? inBufferSize : outBufferSize;
-            memmove(outBuffer, inBuffer, count);
-        }
-        if (overlapped)
-        {
-            overlapped->Internal = 0;
-            overlapped->InternalHigh = count;
-            event = find_object(overlapped->hEvent, EVENT);
-            if (event)
-                event->signaled = 1;
-        }
-        if (bytesReturned)
-            *bytesReturned = count;
+        count = inBufferSize < outBufferSize ? inBufferSize : outBufferSize;
+        memmove(outBuffer, inBuffer, count);
     }
-    pthread_mutex_unlock(&objects_lock);
-    return object ? TRUE : fail_with(ERROR_INVALID_HANDLE);
+    if (overlapped)
+    {
+        overlapped->Internal = 0;
+        overlapped->InternalHigh = count;
+        pthread_mutex_lock(&objects_lock);
+        struct object *event = find_object(overlapped->hEvent);
+        if (event)
+            event->signaled = 1;
+        pthread_mutex_unlock(&objects_lock);
+    }
+    if (bytesReturned)
+        *bytesReturned = count;
+    return TRUE;
 }
 
 BOOL GetOverlappedResult(HANDLE file, OVERLAPPED *overlapped, DWORD *numberOfBytesTransferred, BOOL wait)
 {
-    pthread_mutex_lock(&objects_lock);
-    struct object *object = find_object(file, DEVICE);
-    pthread_mutex_unlock(&objects_lock);
-    if (!object)
+    if (!is_device(file))
         return fail_with(ERROR_INVALID_HANDLE);
     *numberOfBytesTransferred = (DWORD)overlapped->InternalHigh;
     return overlapped->Internal == 0 ? TRUE : fail_with(ERROR_GEN_FAILURE);
