@@ -36,17 +36,24 @@ struct object
 
 enum device { ACPI_DEVICE, WATCHDOG_DEVICE, DEVICE_COUNT };
 
-static int is_device(HANDLE handle)
+/* The index that a handle value of the range starting at base stands for, or -1. */
+static long handle_index(HANDLE handle, uintptr_t base, unsigned count)
 {
     uintptr_t value = (uintptr_t)handle;
-    return value >= DEVICE_HANDLE_BASE && (value - DEVICE_HANDLE_BASE) % 4 == 0 &&
-           (value - DEVICE_HANDLE_BASE) / 4 < DEVICE_COUNT;
+    if (value < base || (value - base) % 4 != 0 || (value - base) / 4 >= count)
+        return -1;
+    return (long)((value - base) / 4);
+}
+
+static int is_device(HANDLE handle)
+{
+    return handle_index(handle, DEVICE_HANDLE_BASE, DEVICE_COUNT) >= 0;
 }
 
 static struct object objects[MAX_OBJECTS];
 static pthread_mutex_t objects_lock = PTHREAD_MUTEX_INITIALIZER;
 
-static HANDLE open_object(enum kind kind, int signaled)
+static HANDLE open_event(int signaled)
 {
     HANDLE handle = INVALID_HANDLE_VALUE;
     pthread_mutex_lock(&objects_lock);
@@ -54,7 +61,7 @@ static HANDLE open_object(enum kind kind, int signaled)
     {
         if (objects[i].kind == FREE)
         {
-            objects[i].kind = kind;
+            objects[i].kind = EVENT;
             objects[i].signaled = signaled;
             handle = (HANDLE)(uintptr_t)(HANDLE_BASE + i * 4);
             break;
@@ -69,11 +76,8 @@ static HANDLE open_object(enum kind kind, int signaled)
 /* The event behind a handle this library handed out, or null. Call with objects_lock held. */
 static struct object *find_object(HANDLE handle)
 {
-    uintptr_t value = (uintptr_t)handle;
-    if (value < HANDLE_BASE || (value - HANDLE_BASE) % 4 != 0 || (value - HANDLE_BASE) / 4 >= MAX_OBJECTS)
-        return 0;
-    struct object *object = &objects[(value - HANDLE_BASE) / 4];
-    return object->kind == EVENT ? object : 0;
+    long index = handle_index(handle, HANDLE_BASE, MAX_OBJECTS);
+    return index >= 0 && objects[index].kind == EVENT ? &objects[index] : 0;
 }
 
 HANDLE CreateFileW(const WCHAR *fileName, DWORD desiredAccess, DWORD shareMode, void *securityAttributes,
@@ -95,7 +99,7 @@ HANDLE CreateFileW(const WCHAR *fileName, DWORD desiredAccess, DWORD shareMode, 
 /* Event names are not kept: every event is a new, unnamed one. */
 HANDLE CreateEventW(void *eventAttributes, BOOL manualReset, BOOL initialState, const WCHAR *name)
 {
-    return open_object(EVENT, initialState != 0);
+    return open_event(initialState != 0);
 }
 
 BOOL CloseHandle(HANDLE handle)
