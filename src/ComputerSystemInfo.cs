@@ -16,10 +16,12 @@ namespace BravaRex.Common
             try
             {
                 using (ManagementObjectSearcher searcherObject = new ManagementObjectSearcher(@"root\CIMV2", "SELECT * FROM Win32_ComputerSystem"))
+                using (ManagementObjectCollection systemInformations = searcherObject.Get())
                 {
-                    foreach (ManagementObject systemInformation in searcherObject.Get())
+                    foreach (ManagementObject systemInformation in systemInformations)
                     {
                         object userName = systemInformation["UserName"];
+                        systemInformation.Dispose();
                         if (userName == null)
                         {
                             continue;

@@ -135,7 +135,7 @@ namespace BravaRex.Common
                                         .ReadCommandIs(MailboxCommand.VoltageFreqRead).WriteCommandIs(MailboxCommand.VoltageFreqWrite)
                                         .Param1Is(3).OffsetIs(21).LengthIs(11)
                                         .DataFormatIs("S11.0.10")
-                                      .Haswell.Broadwell.HaswellE.BroadwellE.Kabylake.SkylakeE.CoffeeLake,
+                                      .Haswell.Broadwell.HaswellE.BroadwellE.SkylakeE,
                     MailboxFieldInfo.DescribedAs.IdIs(MailboxFieldId.SAVoltageOffsetSKL)
                                         .NameIs("System Agent Voltage Offset")
                                         .ReadCommandIs(MailboxCommand.VoltageFreqRead).WriteCommandIs(MailboxCommand.VoltageFreqWrite)
@@ -514,7 +514,7 @@ namespace BravaRex.Common
                                         .ReadCommandIs(MailboxCommand.VoltageFreqRead)
                                         .WriteCommandIs(MailboxCommand.VoltageFreqWrite)
                                         .Param1Is(0x3).OffsetIs(20).LengthIs(1)
-                                      .Haswell.Broadwell.Skylake.Kabylake.CoffeeLake,
+                                      .Skylake.Kabylake.CoffeeLake,
 
                     MailboxFieldInfo.DescribedAs.IdIs(MailboxFieldId.GfxUnsliceVoltageOffset)
                                         .NameIs("Graphics Core Voltage Offset")

@@ -684,7 +684,7 @@ namespace BravaRex.Common
                     .NameIs("TURBO_POWER_CURRENT_LIMIT: TDP Limit Override Enable (RW)")
                     .RealTimeIs(true));
                 fields.Add(MsrFieldInfo.DescribedAs
-                    .IdIs(MsrFieldId.TurboCurrent)
+                    .IdIs(MsrFieldId.TurboPower)
                     .AddressIs(0x1ac)
                     .OffsetIs(0)
                     .LengthIs(15)
@@ -700,7 +700,7 @@ namespace BravaRex.Common
                     .NameIs("TURBO_POWER_CURRENT_LIMIT: TDC Limit Override Enable (RW)")
                     .RealTimeIs(true));
                 fields.Add(MsrFieldInfo.DescribedAs
-                    .IdIs(MsrFieldId.TurboPower)
+                    .IdIs(MsrFieldId.TurboCurrent)
                     .AddressIs(0x1ac)
                     .OffsetIs(16)
                     .LengthIs(15)

@@ -13,7 +13,7 @@ namespace BravaRex.Common
         internal const int EwxReboot = 0x00000002;
         internal const int EwxForceIfHung = 0x00000010;
         internal const int EwxReasonMinorMaintenance = 0x00000001;
-        internal const int EwxReasonPlanned = 0x08000000;
+        internal const int EwxReasonPlanned = unchecked((int)0x80000000);
 
         private INativeMethodsWrapper nativeMethods;
 
@@ -33,7 +33,7 @@ namespace BravaRex.Common
                 if (privilege.IsElevated)
                 {
                     var winFlags = EwxReboot | EwxForceIfHung;
-                    // Reason code combining minor maintenance with the planned flag, 0x08000001,
+                    // Reason code combining minor maintenance with the planned flag, 0x80000001,
                     // so the restart is logged as planned maintenance.
                     var minorMaintanceFlag = EwxReasonMinorMaintenance | EwxReasonPlanned;
                     this.nativeMethods.ExitWindowsEx(winFlags, minorMaintanceFlag);

@@ -224,8 +224,9 @@ namespace BravaRex.Common.ProcessWatcher
         private static IEnumerable<ManagementBaseObject> WmiSendQuery(string query)
         {
             using (var searcher = new ManagementObjectSearcher("root\\CIMV2", query))
+            using (var results = searcher.Get())
             {
-                return searcher.Get().OfType<ManagementBaseObject>();
+                return results.OfType<ManagementBaseObject>().ToList();
             }
         }
 
@@ -241,7 +242,12 @@ namespace BravaRex.Common.ProcessWatcher
         #region Event Handlers
         private void StartedEventWatcherEventArrived(object sender, EventArrivedEventArgs e)
         {
-            var psState = GetProcessState((string)e.NewEvent["ProcessName"]).First();
+            // A process that has already exited is reported with the id and name of its event.
+            var psState = GetProcessState((UInt32)e.NewEvent["ProcessID"]) ?? new ProcessState
+            {
+                Id = (UInt32)e.NewEvent["ProcessID"],
+                Name = (string)e.NewEvent["ProcessName"]
+            };
             // Subscribers run on the thread pool, not on the WMI delivery thread.
             ThreadPool.QueueUserWorkItem(ctx => ProcessStarted(this, new ProcessEventArgs(psState)));
         }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace System.Management
 {
-    public class ManagementBaseObject
+    public class ManagementBaseObject : IDisposable
     {
         private readonly Dictionary<string, object> properties;
 
@@ -25,6 +25,11 @@ namespace System.Management
 
                 return value;
             }
+        }
+
+        /// <summary>Holds nothing to release: the properties are plain values.</summary>
+        public void Dispose()
+        {
         }
 
         internal bool HasProperty(string propertyName)

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using BravaRex.Common.Oc;
 using Xunit;
@@ -24,6 +25,11 @@ namespace BravaRex.Common.Tests
             var clipping = new MsrFieldResolver().Fields.Single(f => f.Id == MsrFieldId.VrTdcClipping);
             Assert.True(clipping.RealTime);
             Assert.Equal(ProcessorFamily.CoffeeLake, Assert.Single(clipping.CompatibleFamilies));
+
+            // On Nehalem the power (TDP) limit is bits 0-14 and the current (TDC) limit bits 16-30.
+            var nehalem = new MsrFieldResolver().Fields.Where(f => f.CompatibleFamilies.Contains(ProcessorFamily.Nehalem)).ToList();
+            Assert.Equal(0u, nehalem.Single(f => f.Id == MsrFieldId.TurboPower).Offset);
+            Assert.Equal(16u, nehalem.Single(f => f.Id == MsrFieldId.TurboCurrent).Offset);
         }
 
         [Fact]
@@ -39,6 +45,20 @@ namespace BravaRex.Common.Tests
             Assert.Equal("U12.2.10", field.DataFormat);
             Assert.Equal(8, field.CompatibleFamilies.Count);
             Assert.DoesNotContain(ProcessorFamily.CannonLake, field.CompatibleFamilies);
+        }
+
+        [Fact]
+        public void VoltageDomainSelectorsFollowTheFamily()
+        {
+            var fields = new MailboxFieldResolver().Fields;
+            Func<ProcessorFamily, string, uint[]> selectors = (family, name) => fields
+                .Where(f => f.Name == name && f.CompatibleFamilies.Contains(family)).Select(f => f.Param1).Distinct().ToArray();
+
+            // Selector 3 is the System Agent on Haswell and the graphics unslice from Skylake on.
+            Assert.Equal(new[] { 1u }, selectors(ProcessorFamily.Haswell, "Graphics Core Voltage Target Mode"));
+            Assert.Equal(new[] { 3u }, selectors(ProcessorFamily.Haswell, "System Agent Voltage Offset"));
+            Assert.Equal(new[] { 4u }, selectors(ProcessorFamily.Kabylake, "System Agent Voltage Offset"));
+            Assert.Equal(new[] { 4u }, selectors(ProcessorFamily.CoffeeLake, "System Agent Voltage Offset"));
         }
 
         [Fact]

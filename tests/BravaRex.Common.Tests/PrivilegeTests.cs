@@ -39,7 +39,7 @@ namespace BravaRex.Common.Tests
             new SystemMethods(nativeMethods).Reboot();
 
             Assert.Equal(0x00000012, nativeMethods.Flags);
-            Assert.Equal(0x08000001, nativeMethods.Reason);
+            Assert.Equal(unchecked((int)0x80000001), nativeMethods.Reason);
         }
     }
 }

@@ -55,11 +55,15 @@ namespace BravaRex.Common.Tests
                 watcher.ProcessStopped += (sender, e) => stopped.Enqueue(e.ProcessState);
                 watcher.Start(new[] { name });
 
+                // Another instance of the same name is running, and is not the one reported.
+                using (var other = StartChild("5"))
                 using (var child = StartChild("1.5"))
                 {
                     uint id = (uint)child.Id;
                     Assert.True(WaitFor(() => started.Any(p => p.Id == id && p.Name == name)));
                     Assert.True(WaitFor(() => stopped.Any(p => p.Id == id && p.Name == name)));
+                    other.Kill();
+                    other.WaitForExit();
                 }
 
                 watcher.Stop();
