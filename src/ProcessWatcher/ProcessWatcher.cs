@@ -43,12 +43,12 @@ namespace BravaRex.Common.ProcessWatcher
         /// <summary>
         /// Raises whenever a process get started
         /// </summary>
-        public event EventHandler<ProcessEventArgs> ProcessStarted = (param0, param1) => { };
+        public event EventHandler<ProcessEventArgs> ProcessStarted = (sender, e) => { };
 
         /// <summary>
         /// Raises whenever a process gets completed
         /// </summary>
-        public event EventHandler<ProcessEventArgs> ProcessStopped = (param0, param1) => { };
+        public event EventHandler<ProcessEventArgs> ProcessStopped = (sender, e) => { };
 
         /// <summary>
         /// This method tells you whether a spefic process is running or not
@@ -94,14 +94,7 @@ namespace BravaRex.Common.ProcessWatcher
                 var query = string.Format(
                     "SELECT ProcessId, ParentProcessId FROM Win32_Process WHERE ParentProcessId = {0}", x);
 
-                var ret = WmiSendQuery(query)
-                    .Select(proc => new
-                    {
-                        proc,
-                        pid = (UInt32) proc["ProcessId"]
-                    })
-                    .Select(c => c.pid);
-                return ret;
+                return WmiSendQuery(query).Select(proc => (UInt32)proc["ProcessId"]);
             };
 
             // Breadth-first walk over descendants. Each yielded pid's children are queried only
@@ -212,10 +205,8 @@ namespace BravaRex.Common.ProcessWatcher
                 // objects that may already have been finalized.
                 if (disposing)
                 {
-                    IDisposable start = startedEventWatcher;
-                    IDisposable stop = stoppedEventWatcher;
-                    if (start != null) start.Dispose();
-                    if (stop != null) stop.Dispose();
+                    if (startedEventWatcher != null) startedEventWatcher.Dispose();
+                    if (stoppedEventWatcher != null) stoppedEventWatcher.Dispose();
                     disposed = true;
                 }
             }

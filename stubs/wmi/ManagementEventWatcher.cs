@@ -36,7 +36,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementEventWatcher : IDisposable
+    public class ManagementEventWatcher : ComponentModel.Component
     {
         private readonly object sync = new object();
         private Thread thread;
@@ -115,9 +115,14 @@ namespace System.Management
             }
         }
 
-        public void Dispose()
+        protected override void Dispose(bool disposing)
         {
-            Stop();
+            if (disposing)
+            {
+                Stop();
+            }
+
+            base.Dispose(disposing);
         }
 
         private static Dictionary<uint, string> Look()
