@@ -12,7 +12,7 @@ namespace BravaRex.Common
     /// </summary>
     public class SafePinnedObject : SafeHandleZeroOrMinusOneIsInvalid
     {
-        private GCHandle garbageCollechandle;
+        private GCHandle pinnedHandle;
 
         public SafePinnedObject(object obj)
             : base(true)
@@ -23,13 +23,13 @@ namespace BravaRex.Common
                 return;
             // Non-array types with automatic layout are rejected before pinning. Arrays skip this
             // check.
-            if (obj != null && !obj.GetType().IsArray
+            if (!obj.GetType().IsArray
                 && obj.GetType().IsAutoLayout)
                 throw new ArgumentException(
                     "obj must not be auto layout");
-            garbageCollechandle =
+            pinnedHandle =
                 GCHandle.Alloc(obj, GCHandleType.Pinned);
-            SetHandle(garbageCollechandle.AddrOfPinnedObject());
+            SetHandle(pinnedHandle.AddrOfPinnedObject());
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace BravaRex.Common
             get
             {
                 if (!IsInvalid)
-                    return garbageCollechandle.Target;
+                    return pinnedHandle.Target;
                 return null;
             }
         }
@@ -57,17 +57,17 @@ namespace BravaRex.Common
         {
             get
             {
-                var x = Target;
-                if (x == null)
+                var target = Target;
+                if (target == null)
                     return 0;
-                if (!(x.GetType().IsArray)) 
-                    return Marshal.SizeOf(x);
+                if (!target.GetType().IsArray) 
+                    return Marshal.SizeOf(target);
 
-                var name = (Array)x;
+                var array = (Array)target;
                 // Element count times the marshalled element size. Example: an int[10] gives 10 *
                 // 4 = 40.
-                return name.Length * Marshal.SizeOf(
-                    name.GetType().GetElementType());
+                return array.Length * Marshal.SizeOf(
+                    array.GetType().GetElementType());
             }
         }
 
@@ -80,7 +80,7 @@ namespace BravaRex.Common
         /// BufferAddr must be recalulated.</remarks>
         public IntPtr BufferAddr
         {
-            get { return Addr(garbageCollechandle); }
+            get { return Addr(pinnedHandle); }
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace BravaRex.Common
             // The handle is cleared and then the GCHandle freed; returning true reports the
             // release as successful.
             SetHandle(IntPtr.Zero);
-            garbageCollechandle.Free();
+            pinnedHandle.Free();
             return true;
         }
 
