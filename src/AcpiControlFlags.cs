@@ -7,9 +7,9 @@ namespace BravaRex.Common
     [SuppressMessage("StyleCop.CSharp.DocumentationRules", "SA1629:DocumentationTextMustEndWithAPeriod", Justification = "<WIP>")]
     public class AcpiControlFlags
     {
-        public const byte RealTimeSupport = (byte)0x01;
+        public const byte RealTimeSupport = 0x01;
 
-        public const byte DynamicModeSupport = (byte)0x02;
+        public const byte DynamicModeSupport = 0x02;
 
         /// <summary>
         /// Hardware-side sentinel for dynamic mode; values read from or written to the driver are

@@ -55,7 +55,7 @@ namespace BravaRex.Common
                     // single entry.
                     if (bindingElement.AllowedUsers == null || !bindingElement.AllowedUsers.Contains(sid))
                     {
-                        ((CustomNamedPipeTransportBindingElement)Elements[i]).AddAllowedUser(sid);
+                        bindingElement.AddAllowedUser(sid);
                     }
                 }
             }

@@ -149,7 +149,7 @@ namespace BravaRex.Common
             bool result;
             using (SafeFileHandle handle = TryOpenHandle())
             {
-                result = !(handle == null);
+                result = handle != null;
             }
 
             return result;
