@@ -36,9 +36,9 @@ namespace BravaRex.Common
       SecurityIdentifier sid = new SecurityIdentifier(sidType, null);
       // Turns the SID into the account name that PrincipalPermission compares against. This throws
       // if the SID cannot be mapped to a name.
-      string domainAdmins = sid.Translate(typeof(NTAccount)).Value;
+      string administrators = sid.Translate(typeof(NTAccount)).Value;
       // A null name means any user passes if they are in the Administrators role.
-      return new PrincipalPermission(null, domainAdmins);
+      return new PrincipalPermission(null, administrators);
     }
   }
 }

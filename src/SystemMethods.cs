@@ -35,8 +35,8 @@ namespace BravaRex.Common
                     var winFlags = EwxReboot | EwxForceIfHung;
                     // Reason code combining minor maintenance with the planned flag, 0x80000001,
                     // so the restart is logged as planned maintenance.
-                    var minorMaintanceFlag = EwxReasonMinorMaintenance | EwxReasonPlanned;
-                    this.nativeMethods.ExitWindowsEx(winFlags, minorMaintanceFlag);
+                    var reason = EwxReasonMinorMaintenance | EwxReasonPlanned;
+                    this.nativeMethods.ExitWindowsEx(winFlags, reason);
                 }
             }
         }
